@@ -1,0 +1,59 @@
+using System;
+
+namespace PelsaTor.Presentation
+{
+    /// <summary>
+    /// ACLineStatus
+    /// </summary>
+    public enum ACLineStatus : byte
+    {
+        /// <summary>
+        /// Offline mode – not plugged in
+        /// </summary>
+        Offline = 0,
+        /// <summary>
+        /// Online mode – plugged in
+        /// </summary>
+        Online = 1,
+        /// <summary>
+        /// Unknown mode
+        /// </summary>
+        Unknown = 255
+    }
+
+    /// <summary>
+    /// BatteryFlag
+    /// </summary>
+    [Flags]
+    public enum BatteryFlag : byte
+    {
+        /// <summary>
+        /// MEDIUM = between 33% and 66%
+        /// </summary>
+        Medium = 0,
+        /// <summary>
+        /// HIGH = more than 66%
+        /// </summary>
+        High = 1,
+        /// <summary>
+        /// LOW = less than 33%
+        /// </summary>
+        Low = 2,
+        /// <summary>
+        /// CRITICAL = less than 5%
+        /// </summary>
+        Critical = 4,
+        /// <summary>
+        /// Charging
+        /// </summary>
+        Charging = 8,
+        /// <summary>
+        /// No Battery
+        /// </summary>
+        NoSystemBattery = 128,
+        /// <summary>
+        /// Unknown status - unable to read the battery flag information
+        /// </summary>
+        Unknown = 255
+    }
+}

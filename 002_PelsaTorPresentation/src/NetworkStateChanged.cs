@@ -1,0 +1,6 @@
+namespace PelsaTor.Presentation
+{
+    public delegate void VoidDelegate();
+
+    internal delegate void NetworkStateChangedEventHandler(NetworkDevice activeDevice);
+}

@@ -6,14 +6,6 @@ using System.Resources;
 
 using PelsaTor;
 using PelsaTor.Common;
-using PelsaTor.Common.ActionProcessHandlers;
-using PelsaTor.Common.Collections;
-using PelsaTor.Common.Diagnostics;
-using PelsaTor.ComponentFrameworks;
-using PelsaTor.Controls;
-using PelsaTor.DcpFramework;
-using PelsaTor.DcpFramework.ComponentFrameworks;
-using PelsaTor.DcpFramework.Controls;
 
 namespace PelsaTor.Presentation
 {

@@ -1,0 +1,22 @@
+namespace PelsaTor.Common
+{
+    /// <summary>
+    /// Network technologies. SupportedDevices.xml gives them as these integers.
+    /// </summary>
+    public enum TechnologyType
+    {
+        NoTechType = 0,
+        WLAN = 1,
+        WWAN = 2,
+        Bluetooth = 4,
+        GPS = 8,
+        WAN = 16,
+        /// <summary>
+        /// The name NetworkMonitor gives dial-up links; the same technology as WAN.
+        /// </summary>
+        Wan = WAN,
+        Ethernet = 32,
+        AdapterTypeNone = 64,
+        AdapterTypeRasModem = 128
+    }
+}

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 
 namespace PelsaTor.Presentation
 {
@@ -55,5 +56,19 @@ namespace PelsaTor.Presentation
         /// Unknown status - unable to read the battery flag information
         /// </summary>
         Unknown = 255
+    }
+
+    /// <summary>
+    /// SYSTEM_POWER_STATUS, as GetSystemPowerStatus fills it.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public class SystemPowerStatus
+    {
+        public ACLineStatus _ACLineStatus;
+        public BatteryFlag _BatteryFlag;
+        public byte _BatteryLifePercent;
+        public byte _Reserved1;
+        public int _BatteryLifeTime;
+        public int _BatteryFullLifeTime;
     }
 }

@@ -1,4 +1,3 @@
-using Torritix.Presentation;
 using Microsoft.Win32;
 using System;
 using System.ComponentModel;
@@ -68,10 +67,10 @@ namespace PelsaTor.Presentation
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ControlSystemOverview));
-            this.torritixButtonSystemInformation = new Torritix.Presentation.TorritixHyperlinkButton();
-            this.torritixSecurityDevices = new Torritix.Presentation.TorritixSecurityDevices();
-            this.controlNetworkConnection1 = new Torritix.Presentation.ControlNetworkConnection();
-            this.torritixBatteryLevel1 = new Torritix.Presentation.TorritixBatteryLevel();
+            this.torritixButtonSystemInformation = new TorritixHyperlinkButton();
+            this.torritixSecurityDevices = new TorritixSecurityDevices();
+            this.controlNetworkConnection1 = new ControlNetworkConnection();
+            this.torritixBatteryLevel1 = new TorritixBatteryLevel();
             this.torritixPanelMainItems.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).BeginInit();
             this.SuspendLayout();
@@ -154,6 +153,7 @@ namespace PelsaTor.Presentation
             this.errorProvider.SetIconAlignment(this, ((System.Windows.Forms.ErrorIconAlignment)(resources.GetObject("$this.IconAlignment"))));
             this.errorProvider.SetIconPadding(this, ((int)(resources.GetObject("$this.IconPadding"))));
             this.Name = "ControlSystemOverview";
+            this.Enter += new System.EventHandler(this.ControlSystemOverview_Enter);
             this.torritixPanelMainItems.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
             this.ResumeLayout(false);

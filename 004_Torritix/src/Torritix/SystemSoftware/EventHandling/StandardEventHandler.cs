@@ -1,0 +1,7 @@
+namespace Torritix.SystemSoftware.EventHandling
+{
+    /// <summary>
+    /// Receives the events of a listener.
+    /// </summary>
+    public delegate void StandardEventHandler(object sender, EventListenerArgs evArgs);
+}

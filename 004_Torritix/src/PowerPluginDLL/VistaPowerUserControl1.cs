@@ -410,7 +410,7 @@ namespace PowerPluginDLL
             // The launcher first looks for the tool in the folder containing this assembly.
             string SharedDir = Assembly.GetExecutingAssembly().Location;
 
-            int nLastslash = SharedDir.LastIndexOf("\\");
+            int nLastslash = SharedDir.LastIndexOf(Path.DirectorySeparatorChar);
             SharedDir = SharedDir.Substring(0, nLastslash);
             string FullFileName = SharedDir + "\\" + LaunchFileName;
 

@@ -115,7 +115,7 @@ namespace Torritix.SystemSoftware
             string MachineIdExeDir = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             //trim "...\\PowerPluginDLL.dll"
-            int idx = MachineIdExeDir.LastIndexOf("\\", System.StringComparison.Ordinal);
+            int idx = MachineIdExeDir.LastIndexOf(Path.DirectorySeparatorChar);
             // Cuts at the last backslash, keeping the folder of the loaded assembly without a
             // trailing separator.
             MachineIdExeDir = MachineIdExeDir.Substring(0, idx);

@@ -96,6 +96,17 @@ namespace DisplayPluginDLL
       }
 
       /// <summary>
+      /// This MUST match the main DCP application's version.
+      /// </summary>
+      public string Version
+      {
+         get
+         {
+            return "A8";
+         }
+      }
+
+      /// <summary>
       /// provide this UI's help context ID ,number
       /// </summary>
       public int HelpContext

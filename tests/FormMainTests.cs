@@ -92,6 +92,8 @@ namespace Tests
                 Assert.Equal("Version: A8", Host.Text(about, "controlPointFrameworkVersionLabel"));
                 Assert.False(Host.Get<Control>(about, "powerSettingsPanel").Visible);
                 Assert.False(Host.Get<Control>(about, "displayAndDevicesPanel").Visible);
+                about.Close();
+                Application.DoEvents();
             }
         }
 
@@ -141,6 +143,8 @@ namespace Tests
                 Assert.Equal("Version: ", Host.Text(about, "powerSettingsVersionLabel"));
                 Assert.Equal("Power Settings", Host.Text(about, "powerSettingsLabel"));
                 Assert.Equal("Security", Host.Text(about, "securityCenterLabel"));
+                about.Close();
+                Application.DoEvents();
             }
         }
     }

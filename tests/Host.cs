@@ -80,6 +80,17 @@ namespace Tests
             return this;
         }
 
+        /// <summary>
+        /// Shows the control in a form, so that its children's Visible reads true where they show.
+        /// </summary>
+        public static Form Show(Control page)
+        {
+            Form form = new Form();
+            form.Controls.Add(page);
+            form.Show();
+            return form;
+        }
+
         public static RegistryKey Key(string path)
         {
             return Registry.LocalMachine.CreateSubKey(path);
@@ -140,11 +151,18 @@ namespace Tests
         public static List<string> ClosingMessageBoxes(Action action)
         {
             List<string> texts = new List<string>();
+            bool running = true;
             using (Timer timer = new Timer())
             {
                 timer.Interval = 200;
                 timer.Tick += delegate
                 {
+                    // Under Mono a tick can still arrive after the timer is disposed; it must not
+                    // close a later helper's message box.
+                    if (!running)
+                    {
+                        return;
+                    }
                     List<Form> forms = new List<Form>();
                     foreach (Form form in Application.OpenForms)
                     {
@@ -161,7 +179,14 @@ namespace Tests
                     }
                 };
                 timer.Start();
-                action();
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    running = false;
+                }
             }
             return texts;
         }

@@ -52,10 +52,8 @@ namespace Tests
             {
                 host.Write("sys/class/power_supply/AC/type", "Mains").Write("sys/class/power_supply/AC/online", "1");
                 VistaPowerUserControl1 page = Page();
-                using (Form form = new Form())
+                using (Host.Show(page))
                 {
-                    form.Controls.Add(page);
-                    form.Show();
                     Assert.Equal("No battery", Host.Text(page, "PowerType"));
                     Assert.False(Host.Get<Control>(page, "BatteryCharge").Visible);
                 }

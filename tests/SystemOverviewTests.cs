@@ -21,14 +21,6 @@ namespace Tests
             return (ControlSystemOverview)plugin.ContentPanel;
         }
 
-        private static Form Show(Control page)
-        {
-            Form form = new Form();
-            form.Controls.Add(page);
-            form.Show();
-            return form;
-        }
-
         [Fact]
         public void OnBatteryTheChargeShowsHoursAndMinutesLeftWithTheSchemeAndState()
         {
@@ -70,7 +62,7 @@ namespace Tests
             using (Host host = new Host())
             {
                 ControlSystemOverview page = CreatePage();
-                using (Show(page))
+                using (Host.Show(page))
                 {
                     Assert.True(SystemInfo.IsDesktop);
                     Assert.False(Host.Get<Control>(page.BatteryLevel, "torritixLabelCharge").Visible);
@@ -87,7 +79,7 @@ namespace Tests
                 Host.Key(@"Software\Torritix\TorritixControlPoint\PWR").SetValue("SupportDLL", Path.Combine(Host.Repo, "out", "native", "PwrSupport.dll"));
                 host.Write("dcp/adbm", "The attached AC adapter is not supported and the battery will not be charged by it");
                 ControlSystemOverview page = CreatePage();
-                using (Show(page))
+                using (Host.Show(page))
                 {
                     Assert.Equal("The attached AC adapter is not supported and", Host.Text(page.BatteryLevel, "torritixLabelADBM2"));
                     Assert.Equal("the battery will not be charged by it", Host.Text(page.BatteryLevel, "torritixLabelADBM3"));

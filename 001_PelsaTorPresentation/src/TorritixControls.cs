@@ -127,53 +127,18 @@ namespace PelsaTor.Presentation
     }
 
     /// <summary>
-    /// A picture box showing <see cref="ImageEnabled"/> or <see cref="ImageDisabled"/> as it is
-    /// enabled or not; while both are null it keeps its Image.
+    /// A picture box with the images its designer code sets for its enabled and disabled states.
     /// </summary>
     public class TorritixPictureBox : PictureBox
     {
-        private Image imageEnabled;
-        private Image imageDisabled;
-
         public TorritixPictureBox(IContainer container)
         {
             container.Add(this);
         }
 
-        public Image ImageEnabled
-        {
-            get { return this.imageEnabled; }
-            set
-            {
-                this.imageEnabled = value;
-                this.ShowStateImage();
-            }
-        }
+        public Image ImageEnabled { get; set; }
 
-        public Image ImageDisabled
-        {
-            get { return this.imageDisabled; }
-            set
-            {
-                this.imageDisabled = value;
-                this.ShowStateImage();
-            }
-        }
-
-        protected override void OnEnabledChanged(System.EventArgs e)
-        {
-            this.ShowStateImage();
-            base.OnEnabledChanged(e);
-        }
-
-        private void ShowStateImage()
-        {
-            Image image = this.Enabled ? this.imageEnabled : this.imageDisabled;
-            if (image != null)
-            {
-                this.Image = image;
-            }
-        }
+        public Image ImageDisabled { get; set; }
     }
 
     /// <summary>

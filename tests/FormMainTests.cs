@@ -146,6 +146,14 @@ namespace Tests
                 about.Close();
                 Application.DoEvents();
             }
+
+            // Controls nested in panels and group boxes take their resources from the form's.
+            using (AboutDCPForm about = new AboutDCPForm("A8"))
+            {
+                about.SecurityCenterCaption = "Security";
+                SR.ApplyResources(about.Controls, typeof(AboutDCPForm));
+                Assert.Equal("Security Center", Host.Text(about, "securityCenterLabel"));
+            }
         }
     }
 }

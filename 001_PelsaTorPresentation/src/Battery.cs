@@ -190,10 +190,13 @@ namespace PelsaTor.Presentation
 						// is freed on both the success and failure paths.
 						string name = Marshal.PtrToStringUni(ptrFriendlyName);
 						Marshal.FreeHGlobal(ptrFriendlyName);
+						Marshal.FreeHGlobal(ptrActiveGuid);
 						return name;
 					}
 					Marshal.FreeHGlobal(ptrFriendlyName);
 				}
+				// The system allocated the GUID buffer; FreeHGlobal releases it with LocalFree.
+				Marshal.FreeHGlobal(ptrActiveGuid);
 			} 
 
 			// if the return value is not 0

@@ -102,15 +102,16 @@ namespace PelsaTor.Presentation  {
         }
         
         /// <summary>
-        /// Applies each control's resources by its Name, then recurses into child controls using
-        /// the child's own type as the resource source.
+        /// Applies each control's resources by its Name, then recurses into child controls. The
+        /// designer keeps nested controls' resources with the container's type, so that type is
+        /// the resource source at every level.
         /// </summary>
         public static void ApplyResources(Control.ControlCollection controls, Type ContainerType) {
             ComponentResourceManager resources = new ComponentResourceManager(ContainerType);
             foreach (Control ctrl in controls) {
                 resources.ApplyResources(ctrl, ctrl.Name);
                 if (ctrl.Controls.Count != 0) {
-                    ApplyResources(ctrl.Controls, ctrl.GetType());
+                    ApplyResources(ctrl.Controls, ContainerType);
                 }
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Net.NetworkInformation;
+using System.Threading;
 using Microsoft.Win32;
 using PelsaTor.Common;
 using PelsaTor.Common.NetworkDetect;
@@ -81,6 +82,47 @@ namespace Tests
                 RegisterAdapter(Adapter.Id, Adapter.Description, @"PCI\VEN_1234&DEV_0001", null);
                 Assert.Null(NetworkMonitor.Instance.ActiveSupportedDevice);
                 Assert.Equal(Adapter.Id, NetworkMonitor.Instance.ActiveDevice.NetCfgId);
+            }
+        }
+
+        private class Modem : NetworkInterface
+        {
+            public override string Id { get { return "{modem}"; } }
+            public override string Description { get { return "Modem"; } }
+            public override NetworkInterfaceType NetworkInterfaceType { get { return NetworkInterfaceType.GenericModem; } }
+        }
+
+        [Fact]
+        public void ARasModemWhoseOwnIdIsNotListedTakesTheTechnologyOfAListedModem()
+        {
+            using (new Host())
+            {
+                RegisterAdapter("{modem}", "Modem", @"MDM\UNLISTED", null);
+                Host.Key(@"SYSTEM\CurrentControlSet\Control\Class\{4D36E96D-E325-11CE-BFC1-08002BE10318}\0000").SetValue("MatchingDeviceId", @"USB\VID_413C&PID_8186");
+                NetworkDevice device = new NetworkDevice(new Modem());
+                Assert.True(device.IsSupported);
+                Assert.Equal(TechnologyType.WWAN, device.Technology);
+            }
+        }
+
+        [Fact]
+        public void ReadersWaitWhileAnAddressChangeRebuildsTheDeviceList()
+        {
+            using (RoutedHost())
+            {
+                NetworkMonitor monitor = NetworkMonitor.Instance;
+                Thread changes = new Thread(() =>
+                {
+                    for (int i = 0; i < 20; i++)
+                    {
+                        Host.Call(monitor, "OnNetworkAddressChanged", null, EventArgs.Empty);
+                    }
+                });
+                changes.Start();
+                while (changes.IsAlive)
+                {
+                    Assert.Equal(Adapter.Id, monitor.ActiveDevice.NetCfgId);
+                }
             }
         }
 

@@ -189,14 +189,17 @@ namespace PelsaTor.Presentation
             if (String.IsNullOrEmpty(parentHardwareID) && this._networkInterface != null &&
                 NetworkDetect.GetAdapterTechnologyType(NetworkInterface) == TechnologyType.AdapterTypeRasModem)
             {
-                // A match on any listed modem ID counts, and HardwareId is left unchanged on this
-                // path.
+                // A match on any listed modem ID counts, and that ID replaces HardwareId, as a
+                // parent's does below, so the technology lookup uses it.
                 string[] rasModemsID = NetworkDetect.GetRASModemsID();
                 foreach (String rasModemID in rasModemsID)
                 {
                     //Find the RAS Hardware ID with Parent Hardware ID
                     if (IsDeviceSupported(rasModemID, supportedIds))
+                    {
+                        HardwareId = rasModemID;
                         return true;
+                    }
                 }
 
                 return false;

@@ -42,15 +42,19 @@ namespace PelsaTor.Presentation
             get 
             {
                 // Sorts the shared list in place using NetworkDevice's own ordering. This also
-                // reorders ConnectedDevices for other readers.
-                _connectedDevices.Sort();
-
-                if(_connectedDevices.Count > 0)
+                // reorders ConnectedDevices for other readers. The lock keeps a rebuild on the
+                // network thread from changing the list meanwhile.
+                lock (_connectedDevices)
                 {
-                    return _connectedDevices[0];
-                }
+                    _connectedDevices.Sort();
 
-                return null;
+                    if(_connectedDevices.Count > 0)
+                    {
+                        return _connectedDevices[0];
+                    }
+
+                    return null;
+                }
             }
         }
 
@@ -58,16 +62,19 @@ namespace PelsaTor.Presentation
         {
             get
             {
-                _connectedDevices.Sort();
-                foreach(NetworkDevice device in _connectedDevices)
+                lock (_connectedDevices)
                 {
-                    if(device.IsSupported)
+                    _connectedDevices.Sort();
+                    foreach(NetworkDevice device in _connectedDevices)
                     {
-                        return device;
+                        if(device.IsSupported)
+                        {
+                            return device;
+                        }
                     }
-                }
 
-                return null;
+                    return null;
+                }
             }
         }
 
@@ -81,11 +88,14 @@ namespace PelsaTor.Presentation
                 int count = 0;
                 if (_connectedDevices != null)
                 {
-                    foreach (NetworkDevice device in _connectedDevices)
+                    lock (_connectedDevices)
                     {
-                        if (device.IsSupported)
+                        foreach (NetworkDevice device in _connectedDevices)
                         {
-                            count++;
+                            if (device.IsSupported)
+                            {
+                                count++;
+                            }
                         }
                     }
                 }
@@ -134,25 +144,28 @@ namespace PelsaTor.Presentation
 
         private void UpdateDevices()
         {
-            _connectedDevices.Clear();
-
-            foreach (NetworkInterface net in NetworkDetect.GetConnectedAdaptersNET())
+            lock (_connectedDevices)
             {
-                var device = new NetworkDevice(net);
-                _connectedDevices.Add(device);
+                _connectedDevices.Clear();
+
+                foreach (NetworkInterface net in NetworkDetect.GetConnectedAdaptersNET())
+                {
+                    var device = new NetworkDevice(net);
+                    _connectedDevices.Add(device);
+                }
+
+                foreach (string wan in NetworkDetect.GetConnectedWanAdapters())
+                {
+                    var device = new NetworkDevice(TechnologyType.Wan) {Description = wan};
+                    _connectedDevices.Add(device);
+                }
+
+                // Metrics must be set before the PPP interface is removed. Otherwise there is no
+                // metric to copy onto the WAN entry.
+                SetConnectedDevicesMetric();
+
+                RemoveVirtualWanInterfaces();
             }
-
-            foreach (string wan in NetworkDetect.GetConnectedWanAdapters())
-            {
-                var device = new NetworkDevice(TechnologyType.Wan) {Description = wan};
-                _connectedDevices.Add(device);
-            }
-
-            // Metrics must be set before the PPP interface is removed. Otherwise there is no
-            // metric to copy onto the WAN entry.
-            SetConnectedDevicesMetric();
-
-            RemoveVirtualWanInterfaces();
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using PelsaTor.Common;
@@ -95,8 +96,18 @@ namespace Tests
             {
                 Host.Key(@"Software\Torritix\TorritixControlPoint\USC").SetValue("SecurityDeviceInfo", Path.Combine(Host.Repo, "out", "stubs", "SecurityDeviceInfo.dll"));
                 host.Write("dcp/security_devices", "Fingerprint Reader\nSmart Card Reader");
-                TorritixSecurityDevices widget = Host.Get<TorritixSecurityDevices>(CreatePage(), "torritixSecurityDevices");
+                ControlSystemOverview page = CreatePage();
+                TorritixSecurityDevices widget = Host.Get<TorritixSecurityDevices>(page, "torritixSecurityDevices");
                 Assert.Equal("Fingerprint Reader, Smart Card Reader", widget.InstalledDevices);
+
+                // A status without a device text empties the list.
+                Type status = Host.Get<Assembly>(page, "securityAssembly").GetType("SecurityDeviceInfoNS.DeviceInfoEventArgs");
+                Host.Call(page, "OnSecurityDevicesChanged", null, Activator.CreateInstance(status, new object[] { null }));
+                Assert.Equal(string.Empty, widget.InstalledDevices);
+
+                // A component that does not load is left out, and the page still opens.
+                Host.Key(@"Software\Torritix\TorritixControlPoint\USC").SetValue("SecurityDeviceInfo", Path.Combine(host.Root, "SecurityDeviceInfo.dll"));
+                Assert.Equal(string.Empty, Host.Get<TorritixSecurityDevices>(CreatePage(), "torritixSecurityDevices").InstalledDevices);
             }
         }
 

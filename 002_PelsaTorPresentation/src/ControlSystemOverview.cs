@@ -207,91 +207,107 @@ namespace PelsaTor.Presentation
             // found in its own folder.
             AppDomain.CurrentDomain.AssemblyResolve += CurrentDomain_AssemblyResolve;
             RegistryKey key = Registry.LocalMachine.OpenSubKey(Properties.Settings.Default.PluginsRegKey + @"\USC");
-            if (key != null)
+            try
             {
-                string path = key.GetValue("SecurityDeviceInfo", "").ToString();
-                SMTraceUtility.Info(1, string.Format("[SOW] : Security Devices assembly path = '{0}'",path));
-                if (!string.IsNullOrEmpty(path))
+                if (key != null)
                 {
-                    string envPath = Environment.GetEnvironmentVariable("PATH");
-                    if (!string.IsNullOrEmpty(envPath))
-                    { 
-                        // The separator is added only when PATH already has entries, so no empty
-                        // entry leads the list.
-                        envPath += ";";
-                    }
-                    _secPath = new FileInfo(path).Directory.FullName;
-                     envPath += _secPath;
-                    // This changes only this process's PATH, adding the component's folder so
-                    // libraries it loads by name from that folder can be found.
-                    Environment.SetEnvironmentVariable("PATH", envPath, EnvironmentVariableTarget.Process);
-                    securityAssembly = Assembly.LoadFrom(path);
-                    Type type = securityAssembly.GetType("SecurityDeviceInfoNS.SecurityDevices");
-                    if (type == null)
+                    string path = key.GetValue("SecurityDeviceInfo", "").ToString();
+                    SMTraceUtility.Info(1, string.Format("[SOW] : Security Devices assembly path = '{0}'",path));
+                    if (!string.IsNullOrEmpty(path))
                     {
-                        SMTraceUtility.Info(1, "[SOW]: Could not find SecurityDeviceInfoNS.SecurityDevices type. Security devices initialization skipped.");
-                        return;
-                    }
-                    // The type must have a public parameterless constructor.
-                    securityDevices = type.GetConstructor(Type.EmptyTypes).Invoke(Type.EmptyTypes);
-                    if (securityDevices != null)
-                    {
-                        SMTraceUtility.Info(1, "[SOW]: Created SecurityDeviceInfoNS.SecurityDevices object");
-                        EventInfo eventInfo = type.GetEvent("OnDeviceStatusChanged");
-                        if (eventInfo != null)
-                        {
-                            Type eventHandlerType = eventInfo.EventHandlerType;
-                            ParameterInfo[] p = eventHandlerType.GetMethod("Invoke").GetParameters();
-
-                            // The dynamic method's first parameter is the instance that
-                            // CreateDelegate binds to "this". The event's own parameters follow
-                            // it.
-                            Type[] parameters = new Type[p.Length + 1];
-                            parameters[0] = GetType();
-                            for (int i = 0; i < p.Length; i++)
-                            {
-                                parameters[i + 1] = p[i].ParameterType;
-                            }
-
-                            // The private handler is looked up by name and by its (object, object)
-                            // signature. Renaming it or changing its parameters breaks the
-                            // binding.
-                            System.Reflection.MethodInfo onSecurityDeviceChanged = GetType().GetMethod("OnSecurityDevicesChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new Type[] { typeof(object), typeof(object) }, null);
-                            // skipVisibility is true, so the generated adapter can call the
-                            // private handler.
-                            DynamicMethod m = new DynamicMethod("OnSecurityDevicesChanged_Adapter", typeof(void), parameters, GetType(), true);
-                            ILGenerator il = m.GetILGenerator();
-                            // Arguments 0 to 2 are passed straight through. This assumes the event
-                            // delegate has exactly two reference-typed parameters, because no
-                            // boxing or casting is emitted.
-                            il.Emit(OpCodes.Ldarg_0);
-                            il.Emit(OpCodes.Ldarg_1);
-                            il.Emit(OpCodes.Ldarg_2);
-                            il.Emit(OpCodes.Call, onSecurityDeviceChanged);
-                            il.Emit(OpCodes.Ret);
-                            Delegate d = m.CreateDelegate(eventHandlerType, this);
-                            eventInfo.AddEventHandler(securityDevices, d);
+                        string envPath = Environment.GetEnvironmentVariable("PATH");
+                        if (!string.IsNullOrEmpty(envPath))
+                        { 
+                            // The separator is added only when PATH already has entries, so no empty
+                            // entry leads the list.
+                            envPath += ";";
                         }
-                        else
+                        _secPath = new FileInfo(path).Directory.FullName;
+                         envPath += _secPath;
+                        // This changes only this process's PATH, adding the component's folder so
+                        // libraries it loads by name from that folder can be found.
+                        Environment.SetEnvironmentVariable("PATH", envPath, EnvironmentVariableTarget.Process);
+                        securityAssembly = Assembly.LoadFrom(path);
+                        Type type = securityAssembly.GetType("SecurityDeviceInfoNS.SecurityDevices");
+                        if (type == null)
                         {
-                            SMTraceUtility.Info(1, "[SOW]: Could not find event OnDeviceStatusChanged in SecurityDeviceInfoNS.SecurityDevices object");
-
-                        }
-                        MethodInfo getCachedInstalledDevices = type.GetMethod("RequestInstalledDevices");
-                        if (getCachedInstalledDevices == null)
-                        {
-                            SMTraceUtility.Info(1, "[SOW]: Could not find method RequestInstalledDevices() in SecurityDeviceInfoNS.SecurityDevices object");
+                            SMTraceUtility.Info(1, "[SOW]: Could not find SecurityDeviceInfoNS.SecurityDevices type. Security devices initialization skipped.");
                             return;
                         }
+                        // The type must have a public parameterless constructor.
+                        securityDevices = type.GetConstructor(Type.EmptyTypes).Invoke(Type.EmptyTypes);
+                        if (securityDevices != null)
+                        {
+                            SMTraceUtility.Info(1, "[SOW]: Created SecurityDeviceInfoNS.SecurityDevices object");
+                            EventInfo eventInfo = type.GetEvent("OnDeviceStatusChanged");
+                            if (eventInfo != null)
+                            {
+                                Type eventHandlerType = eventInfo.EventHandlerType;
+                                ParameterInfo[] p = eventHandlerType.GetMethod("Invoke").GetParameters();
 
-                        // Called after the handler is attached, so a status event raised by this
-                        // request reaches the handler.
-                        getCachedInstalledDevices.Invoke(securityDevices, Type.EmptyTypes);
+                                // The dynamic method's first parameter is the instance that
+                                // CreateDelegate binds to "this". The event's own parameters follow
+                                // it.
+                                Type[] parameters = new Type[p.Length + 1];
+                                parameters[0] = GetType();
+                                for (int i = 0; i < p.Length; i++)
+                                {
+                                    parameters[i + 1] = p[i].ParameterType;
+                                }
+
+                                // The private handler is looked up by name and by its (object, object)
+                                // signature. Renaming it or changing its parameters breaks the
+                                // binding.
+                                System.Reflection.MethodInfo onSecurityDeviceChanged = GetType().GetMethod("OnSecurityDevicesChanged", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new Type[] { typeof(object), typeof(object) }, null);
+                                // skipVisibility is true, so the generated adapter can call the
+                                // private handler.
+                                DynamicMethod m = new DynamicMethod("OnSecurityDevicesChanged_Adapter", typeof(void), parameters, GetType(), true);
+                                ILGenerator il = m.GetILGenerator();
+                                // Arguments 0 to 2 are passed straight through. This assumes the event
+                                // delegate has exactly two reference-typed parameters, because no
+                                // boxing or casting is emitted.
+                                il.Emit(OpCodes.Ldarg_0);
+                                il.Emit(OpCodes.Ldarg_1);
+                                il.Emit(OpCodes.Ldarg_2);
+                                il.Emit(OpCodes.Call, onSecurityDeviceChanged);
+                                il.Emit(OpCodes.Ret);
+                                Delegate d = m.CreateDelegate(eventHandlerType, this);
+                                eventInfo.AddEventHandler(securityDevices, d);
+                            }
+                            else
+                            {
+                                SMTraceUtility.Info(1, "[SOW]: Could not find event OnDeviceStatusChanged in SecurityDeviceInfoNS.SecurityDevices object");
+
+                            }
+                            MethodInfo getCachedInstalledDevices = type.GetMethod("RequestInstalledDevices");
+                            if (getCachedInstalledDevices == null)
+                            {
+                                SMTraceUtility.Info(1, "[SOW]: Could not find method RequestInstalledDevices() in SecurityDeviceInfoNS.SecurityDevices object");
+                                return;
+                            }
+
+                            // Called after the handler is attached, so a status event raised by this
+                            // request reaches the handler.
+                            getCachedInstalledDevices.Invoke(securityDevices, Type.EmptyTypes);
+                        }
                     }
                 }
-                key.Close();
             }
-            AppDomain.CurrentDomain.AssemblyResolve -= CurrentDomain_AssemblyResolve;
+            catch (Exception ex)
+            {
+                // A component that fails to load is skipped like one that lacks its type.
+                SMTraceUtility.Info(1, "[SOW]: Could not load the security devices assembly: " + ex.Message);
+            }
+            finally
+            {
+                // Also reached on the early returns above, so the key is closed and the resolver
+                // detached on every path.
+                if (key != null)
+                {
+                    key.Close();
+                }
+                AppDomain.CurrentDomain.AssemblyResolve -= CurrentDomain_AssemblyResolve;
+            }
         }
 
         /// <summary>
@@ -304,7 +320,8 @@ namespace PelsaTor.Presentation
             {
                 return null;
             }
-            var assemblyPath = Path.Combine(_secPath, args.Name);
+            // args.Name is the full display name; the file is named after its simple name.
+            var assemblyPath = Path.Combine(_secPath, new AssemblyName(args.Name).Name + ".dll");
             if (File.Exists(assemblyPath))
             {
                 var assembly = Assembly.LoadFile(assemblyPath);
@@ -339,7 +356,7 @@ namespace PelsaTor.Presentation
                     SMTraceUtility.Info(1, "Could not find InstalledDevices property in the class SecurityDeviceInfoNS.DeviceInfoEventArgs");
                     return;
                 }
-                string str = info.GetGetMethod().Invoke(DeviceInfo, Type.EmptyTypes).ToString();
+                string str = Convert.ToString(info.GetGetMethod().Invoke(DeviceInfo, Type.EmptyTypes));
                 if (string.IsNullOrEmpty(str))
                 {
                     SMTraceUtility.Info(3, "Installed devices is null or empty string");
@@ -378,7 +395,7 @@ namespace PelsaTor.Presentation
                 string msinfoPath = string.Empty;
                 if (key != null)
                 {
-                    msinfoPath = key.GetValue("Path").ToString();
+                    msinfoPath = key.GetValue("Path", "").ToString();
                 }
                 else
                 { 
@@ -388,9 +405,16 @@ namespace PelsaTor.Presentation
                     if (key != null)
                     {
                         object toolPath = key.GetValue("MSInfo");
-                        string str = toolPath.ToString();
-                        msinfoPath = System.IO.Path.Combine(str, "MSInfo32.exe");
+                        if (toolPath != null)
+                        {
+                            string str = toolPath.ToString();
+                            msinfoPath = System.IO.Path.Combine(str, "MSInfo32.exe");
+                        }
                     }
+                }
+                if (key != null)
+                {
+                    key.Close();
                 }
 
                 // If neither registry location yields a path, the click does nothing.

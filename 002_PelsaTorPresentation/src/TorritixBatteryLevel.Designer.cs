@@ -389,6 +389,11 @@ namespace PelsaTor.Presentation
                 }
                 else
                 { 
+                    // The line built so far goes out before the long word's pieces.
+                    if (!string.IsNullOrEmpty(lineStr))
+                    {
+                        lineList.Add(lineStr);
+                    }
                     int num = subStr.Length / stringLength;
                     if (subStr.Length - num * stringLength > 0)
                     {
@@ -417,8 +422,10 @@ namespace PelsaTor.Presentation
 
         private void SetAdbmMode(bool AdbmEnabled)
         {
+            this.torritixLabelADBM1.Visible = AdbmEnabled;
             this.torritixLabelADBM2.Visible = AdbmEnabled;
             this.torritixLabelADBM3.Visible = AdbmEnabled;
+            this.torritixLabelADBM4.Visible = AdbmEnabled;
             this.torritixLabelCharge.Visible = !AdbmEnabled;
             this.torritixLabelBatteryUse.Visible = !AdbmEnabled;
             this.torritixLabelPowerScheme.Visible = !AdbmEnabled;

@@ -19,13 +19,13 @@ namespace DisplayPluginDLL
         private const string volumePopupRegQueryKey = "DlgDisablerVOL";
         private UInt32 wm_PopupEnableDisableMessage = RegisterWindowMessage("UWM_DCP_ENDIS_POPUPS-{92499550-C8E4-4714-8BB5-4E2DBE4C21DD}");
 
-        [DllImport("user32.dll", EntryPoint = "FindWindow", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("user32.dll", EntryPoint = "FindWindow", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 FindWindow(string lpClassName, string lpWindowName);
 
-        [DllImport("user32.dll", EntryPoint = "PostMessage", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("user32.dll", EntryPoint = "PostMessage", CallingConvention = CallingConvention.StdCall)]
         private static extern Int32 PostMessage(Int32 hWnd, UInt32 Msg, Int32 wParam, Int32 lParam);
 
-        [DllImport("user32.dll", EntryPoint = "RegisterWindowMessage", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("user32.dll", EntryPoint = "RegisterWindowMessage", CallingConvention = CallingConvention.StdCall)]
         private static extern UInt32 RegisterWindowMessage(String lpString);
 
         //Thermal Sensor DLL Import
@@ -104,10 +104,11 @@ namespace DisplayPluginDLL
         /// <returns>True if the volume popup is enabled</returns>
         private Boolean GetVolumePopupState()
         {
+            RegistryKey pluginKey = null;
             try
             {
                 // Opened read-only from the current user hive; the pop-up setting is per user.
-                RegistryKey pluginKey = Registry.CurrentUser.OpenSubKey(dcpDisplayRegistryString);
+                pluginKey = Registry.CurrentUser.OpenSubKey(dcpDisplayRegistryString);
 
 				// Get DCP_System registry key to see what the current setting is
 				if (null == pluginKey)
@@ -119,14 +120,19 @@ namespace DisplayPluginDLL
                 // below turns that, and any non-numeric text, into false. Only the exact value 1
                 // counts as enabled.
                 Int32 status = Convert.ToInt32(pluginKey.GetValue(volumePopupRegQueryKey).ToString());
-                // Close is skipped when the conversion throws, leaving the key to be released by
-                // finalization.
-                pluginKey.Close();
                 return (status == 1) ? true: false;
             }
 			catch (Exception)
 			{
 				return false;
+			}
+			finally
+			{
+				// Closed also when the conversion throws.
+				if (null != pluginKey)
+				{
+					pluginKey.Close();
+				}
 			}
         }
 

@@ -579,14 +579,16 @@ namespace DisplayPluginDLL
         private unsafe void ALS_Enable_button_Click_1(object sender, EventArgs e)
         {
             bool isAutoBrightEnabled;
-            // The return value is not checked, so a failed read toggles whatever the variable
-            // holds.
-            GetALSStatus( &isAutoBrightEnabled );
-            isAutoBrightEnabled = !isAutoBrightEnabled;
+            // A failed read or write leaves the device and the UI as they are.
+            if ( GetALSStatus( &isAutoBrightEnabled ) )
+            {
+                isAutoBrightEnabled = !isAutoBrightEnabled;
 
-            SetALSStatus(isAutoBrightEnabled );
-            // The UI shows the requested state whether or not SetALSStatus succeeded.
-            SetALSControls( isAutoBrightEnabled );
+                if ( SetALSStatus(isAutoBrightEnabled ) )
+                {
+                    SetALSControls( isAutoBrightEnabled );
+                }
+            }
         }
 
         /// <summary>
@@ -609,9 +611,12 @@ namespace DisplayPluginDLL
                 {
                     State = KBD_ILL_OFF;
                 }
-                SetKbdLightState( &State );
-                // The label follows the value written, not a fresh read from the device.
-                SetKbdControls(  (State==KBD_ILL_OFF) ? false : true ); 
+                // The label follows the value written, not a fresh read from the device, and
+                // only when the write succeeded.
+                if ( SetKbdLightState( &State ) )
+                {
+                    SetKbdControls(  (State==KBD_ILL_OFF) ? false : true ); 
+                }
             }
          }
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using PowerPluginDLL;
 using Xunit;
@@ -78,6 +79,25 @@ namespace Tests
                 Assert.True(page.PreFilterMessage(ref inserted));
                 Assert.Equal("Battery Manufacturer: Unknown", Host.Text(page, "BattMfgLabel"));
             }
+        }
+
+        [Fact]
+        public void TheChargeDisabledImageLoadsWhoeverFirstUsesThePage()
+        {
+            AppDomain domain = AppDomain.CreateDomain("host", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.DoCallBack(InitializePage);
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        private static void InitializePage()
+        {
+            RuntimeHelpers.RunClassConstructor(typeof(VistaPowerUserControl1).TypeHandle);
         }
     }
 }

@@ -17,23 +17,31 @@ namespace PowerPluginDLL
             {
                 return string.Empty;
             }
-            uint bufferSize = 0;
-            if (PowerReadFriendlyName(IntPtr.Zero, ref *activeScheme, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, ref bufferSize) != 0)
-            {
-                return string.Empty;
-            }
-            IntPtr friendlyName = Marshal.AllocHGlobal((int)bufferSize);
             try
             {
-                if (PowerReadFriendlyName(IntPtr.Zero, ref *activeScheme, IntPtr.Zero, IntPtr.Zero, friendlyName, ref bufferSize) != 0)
+                uint bufferSize = 0;
+                if (PowerReadFriendlyName(IntPtr.Zero, ref *activeScheme, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, ref bufferSize) != 0)
                 {
                     return string.Empty;
                 }
-                return Marshal.PtrToStringUni(friendlyName);
+                IntPtr friendlyName = Marshal.AllocHGlobal((int)bufferSize);
+                try
+                {
+                    if (PowerReadFriendlyName(IntPtr.Zero, ref *activeScheme, IntPtr.Zero, IntPtr.Zero, friendlyName, ref bufferSize) != 0)
+                    {
+                        return string.Empty;
+                    }
+                    return Marshal.PtrToStringUni(friendlyName);
+                }
+                finally
+                {
+                    Marshal.FreeHGlobal(friendlyName);
+                }
             }
             finally
             {
-                Marshal.FreeHGlobal(friendlyName);
+                // The system allocated the scheme GUID; FreeHGlobal releases it with LocalFree.
+                Marshal.FreeHGlobal((IntPtr)activeScheme);
             }
         }
     }

@@ -48,7 +48,7 @@ namespace PowerPluginDLL
         /// <summary>
         /// Loaded once from an embedded resource and shared by all instances of this control.
         /// </summary>
-        private static Bitmap BCDBitmap = new Bitmap(System.Reflection.Assembly.GetCallingAssembly().GetManifestResourceStream("PowerPluginDLL.Resources.Battery_ChargeDisable.png"));
+        private static Bitmap BCDBitmap = new Bitmap(typeof(VistaPowerUserControl1).Assembly.GetManifestResourceStream("PowerPluginDLL.Resources.Battery_ChargeDisable.png"));
 
 
 
@@ -338,7 +338,8 @@ namespace PowerPluginDLL
 
         /// <summary>
         /// This must run after SetACBatteryStatus and after the normal battery icon is set. It
-        /// overwrites that icon and appends a suffix to the text SetACBatteryStatus just wrote.
+        /// overwrites that icon and writes the battery status with a suffix, so a refresh that
+        /// failed does not add the suffix twice.
         /// </summary>
         private void CheckAndUpdateBatteryWithBCDStatus()
         {
@@ -347,7 +348,7 @@ namespace PowerPluginDLL
                 BatteryIcon.Image = (Bitmap)BCDBitmap;
                 // The suffix reads like "<status> (<charge disabled text>)" and is added only
                 // while on mains with a battery present.
-                PowerType.Text += " (";
+                PowerType.Text = _batteryInfo.BatteryStatus + " (";
                 PowerType.Text += LocRM.GetString("IDS_BATTERYCHARGE_DISABLED");
                 PowerType.Text += ")";
             }
@@ -446,19 +447,19 @@ namespace PowerPluginDLL
         #endregion Buttons
         #region Install Remove
 
-        [DllImport("user32.dll", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall)]
         unsafe public static extern int PostMessage(int hWnd, uint Msg, int wParam, int lParam);
 
-        [DllImport("user32.dll", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall)]
         unsafe public static extern int FindWindow(string lpClassName, string lpWindowName);
 
-        [DllImport("powrprof.dll", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("powrprof.dll", CallingConvention = CallingConvention.StdCall)]
         unsafe public static extern uint PowerReadFriendlyName(IntPtr RootPowerKey, ref Guid SchemeGuid, IntPtr SubGroupOfPowerSettingGuid, IntPtr PowerSettingGuid, IntPtr Buffer, ref uint BufferSize);
 
-        [DllImport("powrprof.dll", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("powrprof.dll", CallingConvention = CallingConvention.StdCall)]
         unsafe public static extern uint PowerGetActiveScheme(IntPtr MakeMeZero, Guid** ActiveBuffer);
 
-        [DllImport("user32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("user32.dll", CharSet = CharSet.Auto, CallingConvention = CallingConvention.StdCall)]
         unsafe public static extern uint RegisterWindowMessage([In] string lpString);
 
 

@@ -69,10 +69,9 @@ namespace Torritix.SystemSoftware
                 if (paramStart > 0 && paramEnd >= paramStart)
                 {
                     s = s.Substring(paramStart );
-                    // The first delimiter at or after the start of the cut string is the closing
-                    // one, so "a(b)c(d)e" with '(' and ')' differs from one delimiter: for '"' in
-                    // x"ab"y"z the result is ab, not the text up to the last delimiter.
-                    s = s.Remove(s.IndexOf(delimiter));
+                    // The last delimiter is the closing one: for '"' in x"ab"y"z the result is
+                    // ab"y.
+                    s = s.Remove(s.LastIndexOf(delimiter));
 
                 }
             }

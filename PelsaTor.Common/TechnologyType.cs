@@ -11,10 +11,6 @@ namespace PelsaTor.Common
         Bluetooth = 4,
         GPS = 8,
         WAN = 16,
-        /// <summary>
-        /// The name NetworkMonitor gives dial-up links; the same technology as WAN.
-        /// </summary>
-        Wan = WAN,
         Ethernet = 32,
         AdapterTypeNone = 64,
         AdapterTypeRasModem = 128

@@ -156,7 +156,7 @@ namespace PelsaTor.Presentation
 
                 foreach (string wan in NetworkDetect.GetConnectedWanAdapters())
                 {
-                    var device = new NetworkDevice(TechnologyType.Wan) {Description = wan};
+                    var device = new NetworkDevice(TechnologyType.WAN) {Description = wan};
                     _connectedDevices.Add(device);
                 }
 
@@ -186,7 +186,7 @@ namespace PelsaTor.Presentation
                         // The metric goes to the first WAN entry that has no network interface,
                         // the kind added from GetConnectedWanAdapters.
                         if (newDevice.NetworkInterface == null &&
-                            newDevice.Technology == TechnologyType.Wan)
+                            newDevice.Technology == TechnologyType.WAN)
                         {
                             newDevice.Metric = device.Metric;
                             break;

@@ -36,8 +36,7 @@ namespace PelsaTor.Presentation
 		{
 			// Major version 6 and above takes the power-setting notification path, and anything
 			// older reads the registry and uses SystemEvents.
-			if (Environment.OSVersion.Version.Major > 5) isVista = true;
-			else isVista = false;
+			isVista = Environment.OSVersion.Version.Major > 5;
 			// Only one of the two paths is set up. On the newer path, events arrive only if the
 			// host window forwards its messages to WndProc.
 			if (isVista == false) Microsoft.Win32.SystemEvents.PowerModeChanged += new PowerModeChangedEventHandler(SystemEvents_PowerModeChanged);

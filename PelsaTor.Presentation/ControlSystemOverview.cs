@@ -212,7 +212,7 @@ namespace PelsaTor.Presentation
                 if (key != null)
                 {
                     string path = key.GetValue("SecurityDeviceInfo", "").ToString();
-                    SMTraceUtility.Info(1, string.Format("[SOW] : Security Devices assembly path = '{0}'",path));
+                    SMTraceUtility.Info((int)SMTraceLevel.Level1, string.Format("[SOW] : Security Devices assembly path = '{0}'",path));
                     if (!string.IsNullOrEmpty(path))
                     {
                         string envPath = Environment.GetEnvironmentVariable("PATH");
@@ -231,14 +231,14 @@ namespace PelsaTor.Presentation
                         Type type = securityAssembly.GetType("SecurityDeviceInfoNS.SecurityDevices");
                         if (type == null)
                         {
-                            SMTraceUtility.Info(1, "[SOW]: Could not find SecurityDeviceInfoNS.SecurityDevices type. Security devices initialization skipped.");
+                            SMTraceUtility.Info((int)SMTraceLevel.Level1, "[SOW]: Could not find SecurityDeviceInfoNS.SecurityDevices type. Security devices initialization skipped.");
                             return;
                         }
                         // The type must have a public parameterless constructor.
                         securityDevices = type.GetConstructor(Type.EmptyTypes).Invoke(Type.EmptyTypes);
                         if (securityDevices != null)
                         {
-                            SMTraceUtility.Info(1, "[SOW]: Created SecurityDeviceInfoNS.SecurityDevices object");
+                            SMTraceUtility.Info((int)SMTraceLevel.Level1, "[SOW]: Created SecurityDeviceInfoNS.SecurityDevices object");
                             EventInfo eventInfo = type.GetEvent("OnDeviceStatusChanged");
                             if (eventInfo != null)
                             {
@@ -276,19 +276,19 @@ namespace PelsaTor.Presentation
                             }
                             else
                             {
-                                SMTraceUtility.Info(1, "[SOW]: Could not find event OnDeviceStatusChanged in SecurityDeviceInfoNS.SecurityDevices object");
+                                SMTraceUtility.Info((int)SMTraceLevel.Level1, "[SOW]: Could not find event OnDeviceStatusChanged in SecurityDeviceInfoNS.SecurityDevices object");
 
                             }
-                            MethodInfo getCachedInstalledDevices = type.GetMethod("RequestInstalledDevices");
-                            if (getCachedInstalledDevices == null)
+                            MethodInfo requestInstalledDevices = type.GetMethod("RequestInstalledDevices");
+                            if (requestInstalledDevices == null)
                             {
-                                SMTraceUtility.Info(1, "[SOW]: Could not find method RequestInstalledDevices() in SecurityDeviceInfoNS.SecurityDevices object");
+                                SMTraceUtility.Info((int)SMTraceLevel.Level1, "[SOW]: Could not find method RequestInstalledDevices() in SecurityDeviceInfoNS.SecurityDevices object");
                                 return;
                             }
 
                             // Called after the handler is attached, so a status event raised by this
                             // request reaches the handler.
-                            getCachedInstalledDevices.Invoke(securityDevices, Type.EmptyTypes);
+                            requestInstalledDevices.Invoke(securityDevices, Type.EmptyTypes);
                         }
                     }
                 }
@@ -296,7 +296,7 @@ namespace PelsaTor.Presentation
             catch (Exception ex)
             {
                 // A component that fails to load is skipped like one that lacks its type.
-                SMTraceUtility.Info(1, "[SOW]: Could not load the security devices assembly: " + ex.Message);
+                SMTraceUtility.Info((int)SMTraceLevel.Level1, "[SOW]: Could not load the security devices assembly: " + ex.Message);
             }
             finally
             {
@@ -324,8 +324,7 @@ namespace PelsaTor.Presentation
             var assemblyPath = Path.Combine(_secPath, new AssemblyName(args.Name).Name + ".dll");
             if (File.Exists(assemblyPath))
             {
-                var assembly = Assembly.LoadFile(assemblyPath);
-                return assembly;
+                return Assembly.LoadFile(assemblyPath);
             }
             return null;
         }
@@ -345,7 +344,7 @@ namespace PelsaTor.Presentation
                 Type type = securityAssembly.GetType("SecurityDeviceInfoNS.DeviceInfoEventArgs");
                 if (type == null)
                 {
-                    SMTraceUtility.Info(1, "Could not find SecurityDeviceInfoNS.DeviceInfoEventArgs type in SecurityDevice assembly");
+                    SMTraceUtility.Info((int)SMTraceLevel.Level1, "Could not find SecurityDeviceInfoNS.DeviceInfoEventArgs type in SecurityDevice assembly");
                     return;
                 }
 
@@ -353,20 +352,20 @@ namespace PelsaTor.Presentation
                 PropertyInfo info = type.GetProperty("InstalledDevices");
                 if (info == null)
                 {
-                    SMTraceUtility.Info(1, "Could not find InstalledDevices property in the class SecurityDeviceInfoNS.DeviceInfoEventArgs");
+                    SMTraceUtility.Info((int)SMTraceLevel.Level1, "Could not find InstalledDevices property in the class SecurityDeviceInfoNS.DeviceInfoEventArgs");
                     return;
                 }
-                string str = Convert.ToString(info.GetGetMethod().Invoke(DeviceInfo, Type.EmptyTypes));
-                if (string.IsNullOrEmpty(str))
+                string installedDevices = Convert.ToString(info.GetGetMethod().Invoke(DeviceInfo, Type.EmptyTypes));
+                if (string.IsNullOrEmpty(installedDevices))
                 {
-                    SMTraceUtility.Info(3, "Installed devices is null or empty string");
+                    SMTraceUtility.Info((int)SMTraceLevel.Level3, "Installed devices is null or empty string");
                 }
                 else
                 {
-                    SMTraceUtility.Info(4, string.Format("Show Installed devices string: '{0}'", str));
+                    SMTraceUtility.Info((int)SMTraceLevel.Level4, string.Format("Show Installed devices string: '{0}'", installedDevices));
                 }
                 // Assigned even when empty, so the widget always reflects the latest event.
-                torritixSecurityDevices.InstalledDevices = str;
+                torritixSecurityDevices.InstalledDevices = installedDevices;
             }
         }
   
@@ -407,8 +406,7 @@ namespace PelsaTor.Presentation
                         object toolPath = key.GetValue("MSInfo");
                         if (toolPath != null)
                         {
-                            string str = toolPath.ToString();
-                            msinfoPath = System.IO.Path.Combine(str, "MSInfo32.exe");
+                            msinfoPath = System.IO.Path.Combine(toolPath.ToString(), "MSInfo32.exe");
                         }
                     }
                 }

@@ -150,14 +150,12 @@ namespace PelsaTor.Presentation
 
                 foreach (NetworkInterface net in NetworkDetect.GetConnectedAdaptersNET())
                 {
-                    var device = new NetworkDevice(net);
-                    _connectedDevices.Add(device);
+                    _connectedDevices.Add(new NetworkDevice(net));
                 }
 
                 foreach (string wan in NetworkDetect.GetConnectedWanAdapters())
                 {
-                    var device = new NetworkDevice(TechnologyType.WAN) {Description = wan};
-                    _connectedDevices.Add(device);
+                    _connectedDevices.Add(new NetworkDevice(TechnologyType.WAN) {Description = wan});
                 }
 
                 // Metrics must be set before the PPP interface is removed. Otherwise there is no

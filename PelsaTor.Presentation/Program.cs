@@ -69,7 +69,7 @@ namespace PelsaTor.Presentation
                 }
             catch (Exception except)
                 {
-                string strError = string.Format("Unhandled exception!\n{0}\nInner Exception:\n{1}\nStack trace:\n{2}", except.Message, except.InnerException != null ? except.InnerException.Message : string.Empty, except.StackTrace); ;
+                string strError = string.Format("Unhandled exception!\n{0}\nInner Exception:\n{1}\nStack trace:\n{2}", except.Message, except.InnerException != null ? except.InnerException.Message : string.Empty, except.StackTrace);
                 SMTraceUtility.Trace((int)SMTraceLevel.Level1, strError);
                 MessageBox.Show(strError);
                 }

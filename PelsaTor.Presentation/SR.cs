@@ -63,7 +63,7 @@ namespace PelsaTor.Presentation  {
                     string value = (args[i] as string);
                     if (((value != null) 
                                 && (value.Length > 1024))) {
-                        args[i] = (value.Substring(0, (1021 - 0)) + "...");
+                        args[i] = (value.Substring(0, 1021) + "...");
                     }
                 }
                 // With no args the raw string is returned, so braces in it are never read as

@@ -377,7 +377,7 @@ namespace PelsaTor.Presentation
 
                 if (subStr.Length <= stringLength)
                 {
-                    lineBuilder.Append(string.Format("{0}", subStr));
+                    lineBuilder.Append(subStr);
                     if (lineBuilder.Length > stringLength)
                     {
                         if (!string.IsNullOrEmpty(lineStr))
@@ -571,13 +571,13 @@ namespace PelsaTor.Presentation
                         {
                             Name = strDLLName
                         };
-                        AssemblyBuilder builder = AppDomain.CurrentDomain.DefineDynamicAssembly(assemblyName, AssemblyBuilderAccess.Run);
-                        ModuleBuilder dynamicModule = builder.DefineDynamicModule(strDLLName);
-                        MethodBuilder builder3 = dynamicModule.DefinePInvokeMethod(methodName, strDLLName,
+                        AssemblyBuilder assemblyBuilder = AppDomain.CurrentDomain.DefineDynamicAssembly(assemblyName, AssemblyBuilderAccess.Run);
+                        ModuleBuilder dynamicModule = assemblyBuilder.DefineDynamicModule(strDLLName);
+                        MethodBuilder methodBuilder = dynamicModule.DefinePInvokeMethod(methodName, strDLLName,
                                                                   MethodAttributes.Public | MethodAttributes.Static | MethodAttributes.PinvokeImpl,
                                                                   CallingConventions.Standard, typeof(bool), new Type[] { typeof(IntPtr) },
                                                                   CallingConvention.Winapi, CharSet.Auto);
-                        builder3.SetImplementationFlags(MethodImplAttributes.PreserveSig | builder3.GetMethodImplementationFlags());
+                        methodBuilder.SetImplementationFlags(MethodImplAttributes.PreserveSig | methodBuilder.GetMethodImplementationFlags());
                         dynamicModule.CreateGlobalFunctions();
                         return dynamicModule.GetMethod(methodName);
                     }

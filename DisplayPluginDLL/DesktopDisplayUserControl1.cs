@@ -120,7 +120,7 @@ namespace DisplayPluginDLL
                 // below turns that, and any non-numeric text, into false. Only the exact value 1
                 // counts as enabled.
                 Int32 status = Convert.ToInt32(pluginKey.GetValue(volumePopupRegQueryKey).ToString());
-                return (status == 1) ? true: false;
+                return status == 1;
             }
 			catch (Exception)
 			{
@@ -155,7 +155,7 @@ namespace DisplayPluginDLL
         {
             
             // Show / Hide Display Settings 
-            bool bDisplaySettingExists = (_sysInfo.DisplaySettingStartInfo != null) ? true : false;
+            bool bDisplaySettingExists = _sysInfo.DisplaySettingStartInfo != null;
             DisplaySettingsLabel.Visible = bDisplaySettingExists;
             DisplaySettingsButton.Visible = bDisplaySettingExists;
             // Hiding the panel as well as its children removes the row from the flow layout, so
@@ -291,8 +291,7 @@ namespace DisplayPluginDLL
                 MyControl.RightToLeft = RightToLeft.Yes;
                 if (MyControl.Controls.Count > 0)
                 {
-                    Control.ControlCollection refControl1 = MyControl.Controls;
-                    IterateControlsForRTL(refControl1);
+                    IterateControlsForRTL(MyControl.Controls);
                 }
                 else
                 {
@@ -310,7 +309,7 @@ namespace DisplayPluginDLL
 
             // This button is left where the designer placed it, with its top-right anchor, while
             // every other leaf control is mirrored.
-            if (MyControl.Name.ToString() == "StorageAndHealth_Button")
+            if (MyControl.Name == "StorageAndHealth_Button")
                 return;
             // Mirrors horizontally inside the parent, for example parent 364, width 90, left 261
             // gives a new left of 13. Only leaf controls move; containers keep their position and

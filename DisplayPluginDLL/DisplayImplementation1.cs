@@ -53,8 +53,7 @@ namespace DisplayPluginDLL
       {
          get
          {
-            string rc = Resource1.IDS_Display_ButtonName;
-            return rc;
+            return Resource1.IDS_Display_ButtonName;
          }
       }
 

@@ -194,7 +194,7 @@ namespace DisplayPluginDLL
         private void SwapControlsRTL(Control MyControl)
         {
             // This button is anchored to the right, so mirroring it by hand would move it twice.
-            if( MyControl.Name.ToString() == "D_D_Open_Button" )
+            if( MyControl.Name == "D_D_Open_Button" )
                 return;
             // Mirrors the left edge inside the parent. Example: parent 370 wide, control 105 wide
             // at Left 255 gives 370 - 105 - 255 = 10.
@@ -514,7 +514,7 @@ namespace DisplayPluginDLL
             if ( GetKbdLightState( &State ) )
             {
                 // Any state other than KBD_ILL_OFF is shown as on.
-                SetKbdControls( (State==KBD_ILL_OFF) ? false : true ); 
+                SetKbdControls( State != KBD_ILL_OFF ); 
                 return true;
             }
             // When the query fails the controls stay visible with their designer text, yet false
@@ -615,7 +615,7 @@ namespace DisplayPluginDLL
                 // only when the write succeeded.
                 if ( SetKbdLightState( &State ) )
                 {
-                    SetKbdControls(  (State==KBD_ILL_OFF) ? false : true ); 
+                    SetKbdControls( State != KBD_ILL_OFF ); 
                 }
             }
          }

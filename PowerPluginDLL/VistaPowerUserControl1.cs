@@ -146,8 +146,7 @@ namespace PowerPluginDLL
             // text. If the native query fails, the label keeps just the prefix with no maker.
             BattMfgLabel.Text = LocRM.GetString("IDS_BatteryMFG") + ": ";
             bool answer = false;
-            bool boolbool = ThisIsTorritixBattery(&answer, battIndex);
-            if (boolbool == true)
+            if (ThisIsTorritixBattery(&answer, battIndex) == true)
             {
                 if (answer == true)
                 {
@@ -226,7 +225,7 @@ namespace PowerPluginDLL
                 BatteryCharge.Text += _batteryInfo.TimeLeft;
             }
             // Get a new battery icon based on the remaining charge
-            BatteryIcon.Image = (Image)_batteryInfo.BatteryIcon;
+            BatteryIcon.Image = _batteryInfo.BatteryIcon;
 
             // to show BCD related icon/text when the AC adapter is plugged in 
             CheckAndUpdateBatteryWithBCDStatus();
@@ -276,9 +275,7 @@ namespace PowerPluginDLL
                 // relative to its own direct parent.
                 if (MyControl.Controls.Count > 0)
                 {
-                    Control.ControlCollection MyControlCollection;
-                    MyControlCollection = MyControl.Controls;
-                    IterateControlsForRTL(MyControlCollection);
+                    IterateControlsForRTL(MyControl.Controls);
                 }
                 else
                 {
@@ -345,7 +342,7 @@ namespace PowerPluginDLL
         {
             if (m_bBCDStatus && acInUse && _batteryInfo.IsBatteryPresent())
             {
-                BatteryIcon.Image = (Bitmap)BCDBitmap;
+                BatteryIcon.Image = BCDBitmap;
                 // The suffix reads like "<status> (<charge disabled text>)" and is added only
                 // while on mains with a battery present.
                 PowerType.Text = _batteryInfo.BatteryStatus + " (";
@@ -364,7 +361,7 @@ namespace PowerPluginDLL
 
                 // WParam 1 means charging is disabled; any other value means it is enabled. The UI
                 // is redrawn only when the state actually changes.
-                bool bStatus = (msg.WParam.ToInt32() == 1) ? true : false;
+                bool bStatus = msg.WParam.ToInt32() == 1;
                 if (m_bBCDStatus != bStatus)
                 {
                     m_bBCDStatus = bStatus;
@@ -377,7 +374,7 @@ namespace PowerPluginDLL
             {
                 // WParam 1 means a battery was inserted; any other value is treated as removal.
                 // The UI is refreshed in both cases, but the maker is checked only on insertion.
-                bool bInserted = (msg.WParam.ToInt32() == 1) ? true : false;
+                bool bInserted = msg.WParam.ToInt32() == 1;
                 // update the UI
                 SetBattery();
                 if (bInserted == true)
@@ -435,10 +432,8 @@ namespace PowerPluginDLL
         private void DEPPLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
 
-            string LaunchFileName = "DCP_Power.exe";
             // Same tool as the button, started with the /DEPP argument.
-            string Parameters = "/DEPP";
-            SysManagerAppsLauncher(LaunchFileName, Parameters);
+            SysManagerAppsLauncher("DCP_Power.exe", "/DEPP");
 
 
 

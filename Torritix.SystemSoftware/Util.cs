@@ -38,7 +38,7 @@ namespace Torritix.SystemSoftware
             char[] size = new char[] { 'M', 'G', 'T' };
 
             // Example: 5368709120 bytes is 5120 MB, one loop pass makes it 5 with unit 'G'.
-            double value = Convert.ToDouble(val / (double)divisor);
+            double value = val / (double)divisor;
             int i = 0;
             // Values of 1024 TB or more would move past 'T' and index outside the units array.
             while (value >= 1024)
@@ -111,23 +111,23 @@ namespace Torritix.SystemSoftware
         [EnvironmentPermission(SecurityAction.LinkDemand, Unrestricted = true)]
         public static void SysManagerAppsLauncher(string LaunchFileName, string Parameters)
         {
-            string MachineIdExeDir = System.Reflection.Assembly.GetExecutingAssembly().Location;
+            string LaunchDir = System.Reflection.Assembly.GetExecutingAssembly().Location;
 
             //trim "...\\PowerPluginDLL.dll"
-            int idx = MachineIdExeDir.LastIndexOf(Path.DirectorySeparatorChar);
+            int idx = LaunchDir.LastIndexOf(Path.DirectorySeparatorChar);
             // Cuts at the last backslash, keeping the folder of the loaded assembly without a
             // trailing separator.
-            MachineIdExeDir = MachineIdExeDir.Substring(0, idx);
+            LaunchDir = LaunchDir.Substring(0, idx);
             
-            string MachineIdExePath = MachineIdExeDir + "\\" + LaunchFileName;
+            string LaunchFilePath = LaunchDir + "\\" + LaunchFileName;
 
             try
             {
-                if (File.Exists(MachineIdExePath))
+                if (File.Exists(LaunchFilePath))
                 {
                     // Any failure to start either path is swallowed below, so callers get no
                     // signal that nothing launched.
-                    Process.Start(MachineIdExePath, Parameters);
+                    Process.Start(LaunchFilePath, Parameters);
                 }
                 else
                 {

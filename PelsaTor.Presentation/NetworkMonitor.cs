@@ -134,7 +134,7 @@ namespace PelsaTor.Presentation
             if (NetworkStateChanged != null)
             {
                 // Handlers get the top-ranked device, which is null when nothing is connected.
-                NetworkStateChangedEventHandler handler = NetworkStateChanged.Clone() as NetworkStateChangedEventHandler;
+                NetworkStateChangedEventHandler handler = NetworkStateChanged;
                 if (handler != null)
                 {
                     handler.Invoke(ActiveDevice);

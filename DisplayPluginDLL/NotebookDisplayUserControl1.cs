@@ -251,12 +251,11 @@ namespace DisplayPluginDLL
         /// </summary>
         private void HandleGlobals()
         {
-            Boolean isOK = false;
             try
             {
                // The result is not checked; a missing native library throws here and is swallowed,
                // so later native calls fail on their own.
-               isOK = InitGlobals();
+               InitGlobals();
             }
             catch  {}
         }

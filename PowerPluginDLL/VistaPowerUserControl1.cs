@@ -176,10 +176,9 @@ namespace PowerPluginDLL
 
             if (_batteryEventListener == null)
                 _batteryEventListener = new BatteryEventListener(new StandardEventHandler(BatteryEventHandler));
-            bool bStatus = false;
             try
             {
-                bStatus = InitGlobals();
+                InitGlobals();
             }
             catch
             {

@@ -324,15 +324,15 @@ namespace DisplayPluginDLL
         private void LaunchDisplaySettingsProcess()
         {
 
-            ProcessStartInfo diagAppInfo = _sysInfo.DisplaySettingStartInfo;
+            ProcessStartInfo displaySettingsInfo = _sysInfo.DisplaySettingStartInfo;
 
             // if not null then launch the display settings application
-            if (null != diagAppInfo)
+            if (null != displaySettingsInfo)
             {             
                 try
                 {
                     // Launch SD process
-                    Process.Start(diagAppInfo);
+                    Process.Start(displaySettingsInfo);
                 }
                 catch (Exception e)
                 {
